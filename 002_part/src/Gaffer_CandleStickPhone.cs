@@ -1,0 +1,52 @@
+using System;
+using UnityEngine;
+[Serializable]
+public partial class Gaffer_CandleStickPhone : MonoBehaviour
+{
+    public Gaffer_CandleStickPhone()
+    {
+    }
+    public virtual void Update()
+    {
+        bool isOn = true;
+        // Axis input is scaled per frame without deltaTime, so arrow-key turn speed depends on
+        // frame rate; horizontal turns 5 degrees and vertical 3 degrees per unit of axis.
+        float horizontal = Input.GetAxis("Horizontal") * 5;
+        float vertical = Input.GetAxis("Vertical") * 3;
+        // Yaw is in world space so left/right always spins about the vertical axis, while pitch
+        // below is local and follows the model's current tilt.
+        transform.Rotate(0, -horizontal, 0, Space.World);
+        transform.Rotate(vertical, 0, 0);
+        // Auto-rotation uses deltaTime, so turnSpeed is in degrees per second.
+        if (turntable == isOn)
+            transform.Rotate(Vector3.down * Time.deltaTime * turnSpeed, Space.World);
+        if (Input.GetKeyDown(KeyCode.Z))
+        {
+            float zoomedZ;
+            Vector3 zoomedPosition;
+            float normalZ;
+            Vector3 normalPosition;
+            // Z toggles between two fixed camera depths, -0.3 zoomed and -0.5 normal, keeping the
+            // camera's local x and y.
+            if (!zoomed)
+            {
+                zoomed = true;
+                zoomedZ = -0.3f;
+                zoomedPosition = cameraObject.transform.localPosition;
+                zoomedPosition.z = zoomedZ;
+                cameraObject.transform.localPosition = zoomedPosition;
+            }
+            else
+            {
+                zoomed = false;
+                normalZ = -0.5f;
+                normalPosition = cameraObject.transform.localPosition;
+                normalPosition.z = normalZ;
+                cameraObject.transform.localPosition = normalPosition;
+            }
+        }
+    }
+    public virtual void Main()
+    {
+    }
+}
