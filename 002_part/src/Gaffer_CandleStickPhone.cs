@@ -3,6 +3,10 @@ using UnityEngine;
 [Serializable]
 public partial class Gaffer_CandleStickPhone : MonoBehaviour
 {
+    public bool turntable;
+    public float turnSpeed;
+    public bool zoomed;
+    public GameObject cameraObject;
     public Gaffer_CandleStickPhone()
     {
     }

@@ -3,6 +3,18 @@ using UnityEngine;
 [Serializable]
 public partial class PhoneControl : MonoBehaviour
 {
+    public bool hungup;
+    public bool detachedList;
+    public bool woodified;
+    public bool quackified;
+    public Material mainMaterial;
+    public Texture[] normalTextures;
+    public Texture[] woodTextures;
+    public Texture[] quackTextures;
+    public GameObject[] Receivers;
+    public GameObject[] Cords;
+    public GameObject HookSwitch;
+    public GameObject PhoneListObj;
     /// <summary>
     /// The phone starts hung up, matching receiver and cord index 0 as the resting objects.
     /// </summary>
