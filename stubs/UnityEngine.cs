@@ -92,8 +92,9 @@ namespace UnityEngine
         public static void EndHorizontal() { }
         public static bool Button(string text)
         {
-            row += "[" + text.Replace("\n", " ") + "] ";
-            return text.Replace("\n", " ") == clicked;
+            string shown = text.Replace("\n", " ");
+            row += "[" + shown + "] ";
+            return shown == clicked;
         }
         public static void Label(string text) => row += text.Replace("\n", " ") + " ";
         public static void FlexibleSpace() => row += "   ";
