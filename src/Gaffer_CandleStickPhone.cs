@@ -26,26 +26,22 @@ public partial class Gaffer_CandleStickPhone : MonoBehaviour
             transform.Rotate(Vector3.down * Time.deltaTime * turnSpeed, Space.World);
         if (Input.GetKeyDown(KeyCode.Z))
         {
-            float zoomedZ;
             Vector3 zoomedPosition;
-            float normalZ;
             Vector3 normalPosition;
             // Z toggles between two fixed camera depths, -0.3 zoomed and -0.5 normal, keeping the
             // camera's local x and y.
             if (!zoomed)
             {
                 zoomed = true;
-                zoomedZ = -0.3f;
                 zoomedPosition = cameraObject.transform.localPosition;
-                zoomedPosition.z = zoomedZ;
+                zoomedPosition.z = -0.3f;
                 cameraObject.transform.localPosition = zoomedPosition;
             }
             else
             {
                 zoomed = false;
-                normalZ = -0.5f;
                 normalPosition = cameraObject.transform.localPosition;
-                normalPosition.z = normalZ;
+                normalPosition.z = -0.5f;
                 cameraObject.transform.localPosition = normalPosition;
             }
         }

@@ -85,9 +85,7 @@ public partial class PhoneControl : MonoBehaviour
     public virtual void PickUp()
     {
         bool isTrue = true;
-        int liftedAngle;
         Vector3 liftedAngles;
-        int restingAngle;
         Vector3 restingAngles;
         // Receivers, Cords and the hook angle swap together, so the arrays must hold two entries
         // with the resting object at 0 and the lifted one at 1.
@@ -98,9 +96,8 @@ public partial class PhoneControl : MonoBehaviour
             Receivers[1].SetActive(true);
             Cords[0].SetActive(false);
             Cords[1].SetActive(true);
-            liftedAngle = -20;
             liftedAngles = HookSwitch.transform.localEulerAngles;
-            liftedAngles.x = liftedAngle;
+            liftedAngles.x = -20;
             HookSwitch.transform.localEulerAngles = liftedAngles;
         }
         else
@@ -110,9 +107,8 @@ public partial class PhoneControl : MonoBehaviour
             Receivers[0].SetActive(true);
             Cords[1].SetActive(false);
             Cords[0].SetActive(true);
-            restingAngle = 0;
             restingAngles = HookSwitch.transform.localEulerAngles;
-            restingAngles.x = restingAngle;
+            restingAngles.x = 0;
             HookSwitch.transform.localEulerAngles = restingAngles;
         }
     }
